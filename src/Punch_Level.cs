@@ -35,9 +35,7 @@ public class Punch_Level : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		tps += 1 * Time.deltaTime; // COUNTING
-		// Subtracting tps times deltaTime makes the clock run faster as time goes on, so 10
-		// seconds ends well before 10 real seconds.
-		sec -= tps * Time.deltaTime; // DECREMENTING TIMER
+		sec -= 1 * Time.deltaTime; // DECREMENTING TIMER
 
 		if(sec <= 0){ // IF 0
 			sec = 0; // NO NEGATIVE
