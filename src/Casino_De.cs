@@ -3,7 +3,7 @@ using UnityEngine;
 public class Casino_De : MonoBehaviour {
 	public float speed = 0;
 	public bool stop = false;
-	public int degree = 0;
+	public float degree = 0;
 	public int newDegree = 0;
 	public  AudioSource sfx ;
 
@@ -38,9 +38,7 @@ public class Casino_De : MonoBehaviour {
 		if(!stop){ // MEAN THAT WE ROTATE
 
 			transform.Rotate(Vector3.right * speed * Time.deltaTime);
-			// The cast to int drops the fraction every frame, so at 60 fps any speed under 60 adds
-			// nothing and the tracked degree stays at 0.
-			degree = (int)(degree + speed * Time.deltaTime);
+			degree = degree + speed * Time.deltaTime;
 			if (degree > 360)degree = 0;
 		}
 
@@ -59,7 +57,7 @@ public class Casino_De : MonoBehaviour {
 	
 		// The click is checked after the stop test, so the settling rotation begins on the next
 		// frame.
-		if(Input.GetMouseButtonUp(0)){
+		if(Input.GetMouseButtonUp(0) && !stop){
 			stop = true;
 			sfx.Play(); // WHEN USER CLIC THEN SFX PLAY
 		}

@@ -14,7 +14,7 @@ public class Credit : MonoBehaviour {
 	void Update () {
 	
 		//WHEN USER PUSH THE SCREEN
-		if(Input.anyKey){
+		if(Input.anyKey && !quit){
 			quit = true; // WE GO THE EXITED PART
 			sfx.Play(); // WHEN USER CLIC THEN SFX PLAY
 

@@ -42,17 +42,15 @@ public class Fish_Rule : MonoBehaviour {
 		//CHECK UP IF WE CLIC ON THE GOOD BALLOON
 			if(id == 1 || id == 2 || id == 3){ // IF IT'S WIN WE CALC THE SCORE
 				// Any click while id is 1 to 3 counts as a win, wherever on screen it lands.
-				if(Input.GetMouseButtonUp(0)){
+				if(Input.GetMouseButtonUp(0) && !changeScene){
 					win = true;
 					 sfxWin.Play();
 					sfxTouch.Play();
 
-					// The play count rises on every click while id is set, not only once per
-					// round.
 					nbOfTimeIsPlayed ++; //WE COMPOSE THE TIME
 				}
 			}else if(id == 0) // IF BAD ID
-						if(Input.GetMouseButtonUp(0)){ // LOSE
+						if(Input.GetMouseButtonUp(0) && !changeScene){ // LOSE
 							lose = true;
 							 sfxLose.Play();
 							sfxTouch.Play();
@@ -65,9 +63,7 @@ public class Fish_Rule : MonoBehaviour {
 
 		if(win == true){ //WIN MEAN WE GO TO ONE OF OUR STATUT
 			lose = false;
-			// The score is added on a click after win is set, so each such click adds the bonus
-			// again.
-			if(Input.GetMouseButtonUp(0)){ // WHEN USER CLIK / TOUCH AFTER SMRT DUCK
+			if(Input.GetMouseButtonUp(0) && !changeScene){ // WHEN USER CLIK / TOUCH AFTER SMRT DUCK
 
 
 				txtWin.text = "you win";

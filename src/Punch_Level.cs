@@ -60,7 +60,7 @@ public class Punch_Level : MonoBehaviour {
 							 sfxHit.Play();
 							balance = true; // allow to start coroutine (sac bounce)
 							count++; // NB MOUSECLIC
-						((Score)Txtscore.GetComponent(typeof(Score))).score += count; // PASS THE SCORE TO THIS
+						((Score)Txtscore.GetComponent(typeof(Score))).score += 1; // PASS THE SCORE TO THIS
 
 					}
 

@@ -99,8 +99,13 @@ public class Tests {
 	[Fact]
 	public void CasinoClickStopsTheDiceJudgesThemAndLoadsTheDucks (){
 		Start(2);
-		Play("wait 0.5", "click 0 0", "wait 1");
+		Play("wait 0.5");
 		casino_Rule rule = Find<casino_Rule>();
+		foreach(GameObject die in rule.de){
+			Casino_De de = (Casino_De)die.GetComponent(typeof(Casino_De));
+			Assert.Equal(de.speed * 0.5f, de.degree, 1f);
+		}
+		Play("click 0 0", "wait 1");
 		Assert.InRange(rule.caseOfEndLevel, 1, 3);
 		Assert.Equal(new[] { 0, 50, 15, 0 }[rule.caseOfEndLevel], PlayerPrefs.GetInt("score"));
 		Play("wait 1.1");
@@ -136,7 +141,7 @@ public class Tests {
 		Assert.Equal("Push !!", Text("Text-D" + id).text);
 		Play("click 0 0");
 		Assert.Equal("you win", rule.txtWin.text);
-		Play("wait 2.1");
+		Play("wait 0.5", "click 0 0", "wait 1.6");
 		Assert.Equal(id * 10, PlayerPrefs.GetInt("score"));
 		Assert.Equal(1, PlayerPrefs.GetInt("playtimeLevelFish"));
 		Play("wait 0.2");
@@ -210,7 +215,7 @@ public class Tests {
 		Assert.False(punch.sacAnimator.parameters["hit"]);
 		Play("wait 10");
 		Assert.Equal("bad", punch.txtEndLevel.text);
-		Assert.Equal(3, PlayerPrefs.GetInt("score"));
+		Assert.Equal(2, PlayerPrefs.GetInt("score"));
 		Play("wait 2");
 		Assert.Equal(2, Application.loadedLevel);
 	}
