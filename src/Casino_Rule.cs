@@ -21,10 +21,6 @@ public class casino_Rule : MonoBehaviour
 	public AudioSource lose;
 	public int nbOfTimeLevelCasinoIsPlayed;
 
-	public casino_Rule()
-	{
-	}
-
 	public virtual void PlaySfx()
 	{
 		if (caseOfEndLevel == 1)
@@ -53,8 +49,7 @@ public class casino_Rule : MonoBehaviour
 				nbOfSfx++;
 			}
 		}
-		print((object)caseOfEndLevel);
-		return;
+		print(caseOfEndLevel);
 	}
 
 	public virtual void Start()
@@ -73,19 +68,16 @@ public class casino_Rule : MonoBehaviour
 		{
 			nbOfTimeLevelCasinoIsPlayed = 0;
 		}
-		return;
 	}
 
 	public virtual void Update()
 	{
-		bool isTrue;
-		isTrue = true;
 		resultDe[0] = ((Casino_De)de[0].GetComponent(typeof(Casino_De))).newDegree;
 		resultDe[1] = ((Casino_De)de[1].GetComponent(typeof(Casino_De))).newDegree;
 		resultDe[2] = ((Casino_De)de[2].GetComponent(typeof(Casino_De))).newDegree;
 		// Results are only judged when all three wheels report stop, so a still-spinning wheel
 		// never scores.
-		if (((Casino_De)de[0].GetComponent(typeof(Casino_De))).stop == isTrue && ((Casino_De)de[1].GetComponent(typeof(Casino_De))).stop == isTrue && ((Casino_De)de[2].GetComponent(typeof(Casino_De))).stop == isTrue)
+		if (((Casino_De)de[0].GetComponent(typeof(Casino_De))).stop && ((Casino_De)de[1].GetComponent(typeof(Casino_De))).stop && ((Casino_De)de[2].GetComponent(typeof(Casino_De))).stop)
 		{
 			if (resultDe[0] == resultDe[1] && resultDe[0] == resultDe[2] && resultDe[1] == resultDe[0] && resultDe[1] == resultDe[2] && resultDe[2] == resultDe[0] && resultDe[2] == resultDe[1])
 			{
@@ -96,8 +88,8 @@ public class casino_Rule : MonoBehaviour
 				// single time even though this branch repeats every frame.
 				while (incScore01 < 1)
 				{
-					((Score)((Component)txtScore).GetComponent(typeof(Score))).score = ((Score)((Component)txtScore).GetComponent(typeof(Score))).score + 50;
-					PlayerPrefs.SetInt("score", ((Score)((Component)txtScore).GetComponent(typeof(Score))).score);
+					((Score)txtScore.GetComponent(typeof(Score))).score = ((Score)txtScore.GetComponent(typeof(Score))).score + 50;
+					PlayerPrefs.SetInt("score", ((Score)txtScore.GetComponent(typeof(Score))).score);
 					PlayerPrefs.Save();
 					incScore01++;
 					changeScene = true;
@@ -113,8 +105,8 @@ public class casino_Rule : MonoBehaviour
 					// The counter limits the 15 point award to one pass per round.
 					while (incScore02 < 1)
 					{
-						((Score)((Component)txtScore).GetComponent(typeof(Score))).score = ((Score)((Component)txtScore).GetComponent(typeof(Score))).score + 15;
-						PlayerPrefs.SetInt("score", ((Score)((Component)txtScore).GetComponent(typeof(Score))).score);
+						((Score)txtScore.GetComponent(typeof(Score))).score = ((Score)txtScore.GetComponent(typeof(Score))).score + 15;
+						PlayerPrefs.SetInt("score", ((Score)txtScore.GetComponent(typeof(Score))).score);
 						PlayerPrefs.Save();
 						incScore02++;
 						changeScene = true;
@@ -136,7 +128,7 @@ public class casino_Rule : MonoBehaviour
 				}
 			}
 		}
-		if (changeScene == isTrue)
+		if (changeScene)
 		{
 			// Timer starts once an outcome is set; sound plays after 0.1 s, scene 3 loads at 2 s.
 			tps += 1 * Time.deltaTime;
@@ -153,10 +145,5 @@ public class casino_Rule : MonoBehaviour
 				Application.LoadLevel(3);
 			}
 		}
-		return;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -4,13 +4,8 @@ using UnityEngine;
 [Serializable]
 public class escape : MonoBehaviour
 {
-	public escape()
-	{
-	}
-
 	public virtual void Start()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -30,10 +25,5 @@ public class escape : MonoBehaviour
 				Application.Quit();
 			}
 		}
-		return;
-	}
-
-	public virtual void Main()
-	{
 	}
 }
