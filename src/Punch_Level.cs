@@ -54,9 +54,9 @@ public class Punch_Level : MonoBehaviour {
 
 						if(Input.GetMouseButtonDown(0)){ // WHEN USER CLIC THE BOXING BALL
 
-					RaycastHit boom;
-					Ray hit = Camera.main.ScreenPointToRay(Input.mousePosition);
-					if(Physics.Raycast(hit , out boom) && boom.collider.gameObject.tag == "sac" ){
+					RaycastHit hit;
+					Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+					if(Physics.Raycast(ray , out hit) && hit.collider.gameObject.tag == "sac" ){
 							 sfxHit.Play();
 							balance = true; // allow to start coroutine (sac bounce)
 							count++; // NB MOUSECLIC
