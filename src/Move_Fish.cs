@@ -45,7 +45,7 @@ public class Move_Fish : MonoBehaviour {
 			i = path.transform.childCount; // GET THE NUMER OF CHILD
 			target = new Transform [i];
 			for(int c = 0 ; c < i ; c++){
-				target[c] = path.transform.GetChild(c).transform;
+				target[c] = path.transform.GetChild(c);
 			}
 
 		TheText.text = string.Empty; // FOR NOT WIRTING ON SCREEN FROM  THE START
